@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="LoginUI.aspx.cs" Inherits="BingMapProjectBetaVersion.Admin.LoginUI" %>
+<!DOCTYPE html>
+<html>
+<head runat="server">
+    <title>Đăng nhập quản trị</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <h1>Đăng nhập quản trị</h1>
+    </form>
+</body>
+</html>
