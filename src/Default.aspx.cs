@@ -43,7 +43,7 @@ namespace BingMapProjectBetaVersion
             }
 
             // Redirect ends this response, so nothing after this line runs.
-            Response.Redirect("DefaultU.aspx");
+            Response.Redirect("Default.aspx");
         }
 
         protected void duongdi_Click(object sender, EventArgs e)

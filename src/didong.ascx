@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="didong.ascx.cs" Inherits="BingMapProjectBetaVersion.didong" %>
+<h2>Di động</h2>
