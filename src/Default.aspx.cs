@@ -115,7 +115,7 @@ namespace BingMapProjectBetaVersion
             // Closes the function opened by "function initialize(){"; every branch must leave
             // braces balanced.
             mapScript.Append("}"); // Close initialize function
-            mapScript.Append("window.onload = init();window.onunload = GUnload();");
+            mapScript.Append("window.onload = initialize;window.onunload = GUnload;");
             mapScript.Append("</script>"); // Close script tag
             return (mapScript.ToString());
         }

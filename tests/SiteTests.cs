@@ -54,5 +54,16 @@ namespace BingMapProjectBetaVersion.Tests
             Assert.Single(Regex.Matches(visitor.Page, "<h2>"));
             Assert.DoesNotContain("<h2>", visitor.Click("lbtnDuongDi2"));
         }
+
+        [Fact]
+        public void DefaultCarriesTheMapStandInAndTheMapScript()
+        {
+            var visitor = new Visitor();
+            visitor.Get("");
+            Assert.Contains("<script src=\"/stubs/gmaps.js\"></script>", visitor.Page);
+            Assert.Equal(2, Regex.Matches(visitor.Page, "GEvent.addListener\\(map, 'click'").Count);
+            Assert.Contains("window.onload = initialize;window.onunload = GUnload;", visitor.Page);
+            Assert.Contains("function GMap2(div)", visitor.Get("stubs/gmaps.js"));
+        }
     }
 }
