@@ -74,13 +74,13 @@ namespace BingMapProjectBetaVersion
             { 
                 // The type and key pair means a second registration in the same request emits
                 // nothing more.
-                ClientScript.RegisterClientScriptBlock(this.GetType(), "InitializeMap", InitilizeMap(false) );
+                ClientScript.RegisterClientScriptBlock(this.GetType(), "InitializeMap", InitializeMap(false) );
             }       
         }
         /// <summary>
         /// When checkLookup is true the map is drawn without any click handlers.
         /// </summary>
-        public string InitilizeMap(bool checkLookup )
+        public string InitializeMap(bool checkLookup )
         {            
             System.Text.StringBuilder mapScript = new System.Text.StringBuilder();
             mapScript.Append("<script>"); // Open script tag       
