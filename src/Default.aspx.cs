@@ -66,7 +66,7 @@ namespace BingMapProjectBetaVersion
         public void JScriptExec()
         {
             // Null and empty both mean lookup is off; only then is the map script registered.
-            string chckLookUp = Session["CheckLookup"] as string; 
+            string chckLookUp = Session["CheckLookUp"] as string; 
             if(chckLookUp != "" && chckLookUp != null )
             {
             }
