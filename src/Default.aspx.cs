@@ -66,8 +66,8 @@ namespace BingMapProjectBetaVersion
         public void JScriptExec()
         {
             // Null and empty both mean lookup is off; only then is the map script registered.
-            string chckLookUp = Session["CheckLookUp"] as string; 
-            if(chckLookUp != "" && chckLookUp != null )
+            string checkLookUp = Session["CheckLookUp"] as string; 
+            if(checkLookUp != "" && checkLookUp != null )
             {
             }
             else 
